@@ -31,7 +31,7 @@ public sealed record Query(
     /// <summary>
     /// Page size bounds: at least 1, at most 1000, and 100 when not given.
     /// </summary>
-    uint IPageableRequest.MinPageCount => 0x01;
-    uint IPageableRequest.MaxPageCount => 0x3E8;
-    uint IPageableRequest.DefaultPageCount => 0x64;
+    uint IPageableRequest.MinPageCount => 1;
+    uint IPageableRequest.MaxPageCount => 1000;
+    uint IPageableRequest.DefaultPageCount => 100;
 }
