@@ -6,7 +6,7 @@ namespace Platform.CustomerBalance.Contracts.Operations;
 /// </summary>
 public record VisibleInfo(
     string Title,
-    Int64 Value,
+    long Value,
     Guid SourceObjectId,
     DateTimeOffset SortDateTime,
     Dictionary<string, object> Properties);

@@ -11,4 +11,4 @@ public record Command(
     Guid PublisherId,
     string CustomerId,
     string Currency,
-    Int64 Value) : IRequest<Dictionary<string, Int64>>;
+    long Value) : IRequest<Dictionary<string, long>>;

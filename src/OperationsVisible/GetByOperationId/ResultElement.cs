@@ -9,9 +9,9 @@ public record ResultElement(
     Guid PublisherId,
     string CustomerId,
     string Currency,
-    Int64 Value,
+    long Value,
     string Title,
-    Boolean IsVisible,
+    bool IsVisible,
     string Properties,
     DateTimeOffset CreatedAt,
     DateTimeOffset UpdatedAt);
