@@ -24,4 +24,4 @@ public sealed record Query(Guid PublisherId, string? CustomerId) : IPageableRequ
     uint IPageableRequest.MaxPageCount => 1000;
 
     uint IPageableRequest.DefaultPageCount => 100;
-};
+}

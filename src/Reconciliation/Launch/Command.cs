@@ -1,5 +1,4 @@
 using MediatR;
-using Platform.CustomerBalance.Contracts.OperationsVisible;
 
 namespace Platform.CustomerBalance.Contracts.Reconciliation.Launch;
 
