@@ -4,7 +4,7 @@ using MediatR;
 namespace Platform.CustomerBalance.Contracts.Operations.Rollback;
 
 /// <summary>
-/// Команда на сторнирование операции по указанному источнику источнику
+/// Команда на сторнирование операции по указанному источнику
 /// </summary>
 /// <param name="PublisherId">Идентификатор вендора в системе <see cref="StandardIds"/></param>
 /// <param name="CustomerId">Идентификатор игрока у поставщика</param>
